@@ -1,0 +1,5 @@
+namespace License.Core;
+
+public class Class1
+{
+}

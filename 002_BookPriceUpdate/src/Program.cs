@@ -1,0 +1,9 @@
+namespace BookPriceUpdate
+{
+    class Program
+    {
+        static async Task Main(string[] args)
+        {
+        }
+    }
+}
