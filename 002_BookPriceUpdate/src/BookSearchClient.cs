@@ -8,7 +8,7 @@ namespace BookPriceUpdate
         /// The name comes from settings, so it follows the configured active source.
         /// </summary>
         public string SourceName =>
-            Settings.Current.ActiveSearchSource;
+            Settings.AppSettings.Current.ActiveSearchSource;
 
         private readonly IPage _page;
 

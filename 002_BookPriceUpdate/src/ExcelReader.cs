@@ -34,7 +34,7 @@ namespace BookPriceUpdate
                 decimal price = TextHelper.ParsePrice(ws.Cell(row, 7).GetString());
 
                 // If input file is in Toman, convert to Rial for internal use
-                if (AppSettings.Current.InputCurrency == CurrencyUnit.Toman)
+                if (AppSettings.Current.InputCurrency == CurrencyType.Toman)
                     price = price * 10m;
 
                 var quantityCell = ws.Cell(row, 8);

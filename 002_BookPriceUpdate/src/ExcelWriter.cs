@@ -84,7 +84,7 @@ namespace BookPriceUpdate
                 $"🌐 سایت\u200Cها: {sitesStr}   |   " +
                 $"🔍 فیلترها: {filtersStr}   |   " +
                 $"💡 {(s.UseHigherPrice ? "بالاترین قیمت" : "اولین قیمت")}   |   " +
-                $"💰 فایل مرجع: {(s.InputCurrency == CurrencyUnit.Toman ? "تومان" : "ریال")}";
+                $"💰 فایل مرجع: {(s.InputCurrency == CurrencyType.Toman ? "تومان" : "ریال")}";
 
             var infoRange = ws.Range(2, 1, 2, _colCount);
             infoRange.Merge();
@@ -137,7 +137,7 @@ namespace BookPriceUpdate
         private void BuildTableHeader()
         {
             var ws = _ws;
-            string outUnit = AppSettings.Current.OutputCurrency == CurrencyUnit.Toman ? "قیمت: تومان" : "قیمت: ریال";
+            string outUnit = AppSettings.Current.OutputCurrency == CurrencyType.Toman ? "قیمت: تومان" : "قیمت: ریال";
             var headers = new List<string> { "ردیف", "عنوان", "شابک", "انتشارات", "مترجم", "قطع", "نوع جلد", outUnit };
             var widths = new List<int> { 6, 40, 16, 20, 16, 10, 12, 18 };
             // The quantity header and width are appended last, so the quantity ends up in column
@@ -205,7 +205,7 @@ namespace BookPriceUpdate
 
             // Convert to output currency only at the moment of saving to Excel
             // Internal calculations always stay in Rial
-            double priceOutput = AppSettings.Current.OutputCurrency == CurrencyUnit.Toman
+            double priceOutput = AppSettings.Current.OutputCurrency == CurrencyType.Toman
                 ? (double)price / 10.0
                 : (double)price;
 

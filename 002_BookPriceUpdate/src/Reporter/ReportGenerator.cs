@@ -1,5 +1,4 @@
 using BookPriceUpdate.Helpers;
-using BookPriceUpdate.Matchers;
 using BookPriceUpdate.Settings;
 using ClosedXML.Excel;
 
@@ -120,10 +119,10 @@ public static class ReportGenerator
     /// Only these rows go on the mismatch sheet.
     /// </summary>
     private static bool IsFieldMismatch(UpdateFailReason reason) => reason is
-        UpdateFailReason.PublisherDifferent
-        or UpdateFailReason.TranslatorDifferent
-        or UpdateFailReason.FormatDifferent
-        or UpdateFailReason.BindingDifferent;
+        UpdateFailReason.PublisherMismatch
+        or UpdateFailReason.TranslatorMismatch
+        or UpdateFailReason.FormatMismatch
+        or UpdateFailReason.BindingMismatch;
 
     /// <summary>
     /// This lists the fields that differ between the stored book and its match while their check is

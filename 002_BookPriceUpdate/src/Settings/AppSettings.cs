@@ -21,6 +21,8 @@ public class AppSettingsModel
 
     public bool Use30Book { get; set; }
     public bool UseBennuBook { get; set; }
+
+    public string ActiveSearchSource { get; set; } = "";
 }
 
 public static class AppSettings
