@@ -17,6 +17,8 @@ public class LicenceStorage : ICollectionFixture<LicenceStorage.Backup>
 
         public Backup()
         {
+            // The program's start creates the storage folder (AppSettings.Load) before any licence call.
+            LicensePaths.EnsureStorageExists();
             foreach (var file in Files.Where(File.Exists))
                 File.Move(file, file + ".testbak");
         }
