@@ -56,10 +56,10 @@ namespace BookPriceUpdate
                     translator,
 
                 ScrapedFormat =
-                    await ExtractBinding(page),
+                    await ExtractFormat(page),
 
                 ScrapedBinding =
-                    await ExtractFormat(page),
+                    await ExtractBinding(page),
 
                 ScrapedPrice =
                     await ExtractPrice(page),
@@ -93,12 +93,12 @@ namespace BookPriceUpdate
 
                 ScrapedFormatNorm =
                     TextHelper.NormalizeFormat(
-                        await ExtractBinding(page)
+                        await ExtractFormat(page)
                     ),
 
                 ScrapedBindingNorm =
                     TextHelper.NormalizeBinding(
-                        await ExtractFormat(page)
+                        await ExtractBinding(page)
                     )
             };
 
