@@ -43,3 +43,17 @@ public sealed class MatchChecks : IDisposable
         (s.CheckTranslator, s.CheckFormat, s.CheckBinding) = _before;
     }
 }
+
+/// <summary>
+/// Puts the given settings in AppSettings.Current (without writing the settings file) and the
+/// earlier object back on Dispose. Only for classes in the StoreBrowser collection.
+/// </summary>
+public sealed class UseSettings : IDisposable
+{
+    private static readonly System.Reflection.PropertyInfo Current = typeof(AppSettings).GetProperty(nameof(AppSettings.Current))!;
+    private readonly object? _before = Current.GetValue(null);
+
+    public UseSettings(AppSettingsModel model) => Current.SetValue(null, model);
+
+    public void Dispose() => Current.SetValue(null, _before);
+}
