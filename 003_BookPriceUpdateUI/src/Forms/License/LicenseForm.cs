@@ -152,13 +152,13 @@ public partial class LicenseForm : Form
                 lblStatus.DisabledState.FillColor = lblStatus.FillColor;
                 break;
 
-            case LicenseStatus.SystemTimeTampered:
+            case LicenseStatus.ClockTampering:
                 lblStatus.Text = "● Clock Tampering";
                 lblStatus.FillColor = Color.FromArgb(192, 57, 43);
                 lblStatus.DisabledState.FillColor = lblStatus.FillColor;
                 break;
 
-            case LicenseStatus.NotFound:
+            case LicenseStatus.FileNotFound:
                 lblStatus.Text = "● Not Activated";
                 lblStatus.FillColor = Color.FromArgb(127, 140, 141);
                 lblStatus.DisabledState.FillColor = lblStatus.FillColor;

@@ -1,0 +1,9 @@
+namespace BookPriceUpdateUI;
+
+internal static class Program
+{
+    [STAThread]
+    private static void Main()
+    {
+    }
+}
