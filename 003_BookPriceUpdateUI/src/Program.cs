@@ -1,3 +1,5 @@
+using BookPriceUpdateUI.Forms.Main;
+
 namespace BookPriceUpdateUI;
 
 internal static class Program
@@ -5,5 +7,8 @@ internal static class Program
     [STAThread]
     private static void Main()
     {
+        Application.EnableVisualStyles();
+        Application.SetCompatibleTextRenderingDefault(false);
+        Application.Run(new MainForm());
     }
 }

@@ -11,8 +11,8 @@ namespace Guna.UI2.WinForms.Suite
 
 namespace Guna.UI2.WinForms
 {
-    public enum MessageDialogButtons { OK }
-    public enum MessageDialogIcon { Information, Warning, Error }
+    public enum MessageDialogButtons { OK, YesNo }
+    public enum MessageDialogIcon { Information, Question, Warning, Error }
     public enum MessageDialogStyle { Dark }
 
     /// <summary>The colours of one state (disabled, hover, checked, unchecked).</summary>

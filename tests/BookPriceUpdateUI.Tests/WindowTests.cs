@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using BookPriceUpdate.Settings;
 using BookPriceUpdateUI.Forms.Help;
 using BookPriceUpdateUI.Forms.License;
+using BookPriceUpdateUI.Forms.Main;
 using BookPriceUpdateUI.Forms.SearchSettings;
 using License.Core.Engine;
 
@@ -11,6 +12,13 @@ namespace BookPriceUpdateUI.Tests;
 [Collection("Desktop")]
 public class WindowTests
 {
+    [Fact]
+    public void MainWindow_OpensAndSaysTheLicenceIsNotActive()
+    {
+        Ui.WithSettingsFile(null, () =>
+            Ui.Show(() => new MainForm(), f => Assert.Contains("لایسنس فعال نیست", f.Find<Label>("lblLicenseStatus").Text)));
+    }
+
     [Fact]
     public void HelpWindow_ListsTheTwentySectionsAndRendersEach()
     {
