@@ -381,6 +381,7 @@ namespace BookPriceUpdate
                 new string(
                     priceText
                     .Where(char.IsDigit)
+                    .Select(TextHelper.ToLatinDigit)
                     .ToArray());
 
             // Digits only, then toman to rial (×10). For example, "98,000" becomes 980000.

@@ -44,6 +44,10 @@ namespace BookPriceUpdate
                 string format = await SafeLabel(card, "قطع");
                 string binding = await SafeLabel(card, "نوع جلد");
 
+                // A variant without a current price, such as an unavailable one, is skipped.
+                if (await card.Locator("strong.toman").CountAsync() == 0)
+                    continue;
+
                 string originalPrice;
 
                 // When a struck-through price exists, it is used in preference to the current
@@ -122,6 +126,7 @@ namespace BookPriceUpdate
                     .Locator($"text={key}")
                     .Filter(new() { Visible = true })
                     .Locator("xpath=following-sibling::*[1]")
+                    .First
                     .InnerTextAsync()).Trim();
             }
             catch { return ""; }

@@ -43,8 +43,9 @@ namespace BookPriceUpdate
         {
             reason = UpdateFailReason.None;
 
-            // With onlyHigherPrice off, every match is written, including lower prices.
-            if (!onlyHigherPrice)
+            // With onlyHigherPrice off, every match with a price is written, including lower
+            // prices. A price that could not be read (0) falls through to PriceNotUpdated below.
+            if (!onlyHigherPrice && match.ScrapedPrice > 0)
                 return true;
 
             decimal differenceRial =

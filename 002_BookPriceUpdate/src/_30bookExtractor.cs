@@ -250,13 +250,13 @@ namespace BookPriceUpdate
                 "جلد کتاب");
 
         /// <summary>
-        /// Reads ".product-price", or else ".product-final-price". Unparseable or empty text gives
-        /// 0.
+        /// Reads ".product-price", or else ".product-final-price". Unparseable or empty text, or
+        /// neither element, gives 0.
         /// </summary>
         private async Task<long> ExtractPrice(
             IPage page)
         {
-            string? priceText;
+            string? priceText = null;
 
             if (await page.Locator(
                 ".product-price")
@@ -268,7 +268,9 @@ namespace BookPriceUpdate
                         .First
                         .TextContentAsync();
             }
-            else
+            else if (await page.Locator(
+                ".product-final-price")
+                .CountAsync() > 0)
             {
                 priceText =
                     await page.Locator(
@@ -287,6 +289,7 @@ namespace BookPriceUpdate
                 new string(
                     priceText
                     .Where(char.IsDigit)
+                    .Select(TextHelper.ToLatinDigit)
                     .ToArray());
 
             // The page shows toman. Multiplying by 10 gives rial, the unit Book.Price is compared

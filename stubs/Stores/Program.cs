@@ -49,6 +49,7 @@ static string IranKetabResult(Item[] items, string isbn) =>
 
 // /book/{id}: one card per edition, label/value pairs; a card with more than two translators shows
 // two and a «مترجم … دیگر» button (last in its row) that names a modal holding one span per name.
+// An edition with no price is unavailable: its card shows «ناموجود» in place of the price.
 static string? IranKetabBook(Item[] items, string id)
 {
     var editions = items.Where(b => b.Page == id).ToArray();
@@ -69,7 +70,7 @@ static string? IranKetabBook(Item[] items, string id)
             <div id="p-{b.Page}-{i}" class="product"><h2>{E(b.Title)}</h2><ul>
             {Pair("شابک", b.Isbn)}{Pair("انتشارات", b.Publisher)}{Pair("مترجم", string.Join("، ", b.Translators.Take(2)), button)}
             {Pair("قطع", b.Format)}{Pair("نوع جلد", b.Binding)}</ul>
-            <div>{(b.Old == "" ? "" : $"<s class=\"price\">{Toman(b.Old)}</s> ")}<strong class="toman">{Toman(b.Price)}</strong> تومان</div></div>
+            <div>{(b.Old == "" ? "" : $"<s class=\"price\">{Toman(b.Old)}</s> ")}{(b.Price == "" ? "ناموجود" : $"<strong class=\"toman\">{Toman(b.Price)}</strong> تومان")}</div></div>
             """;
     }
     return cards + modals;

@@ -50,8 +50,9 @@ public class StoreExtractorTests(StoreBrowser browser)
     public async Task IranKetab_MatchesLaterEditionWithTranslatorsFromModal()
     {
         using var checks = new MatchChecks(true, true, true);
-        // The page's first edition has another ISBN; the second shows two of its three translators
-        // and names the modal that holds all three. The input names only the third.
+        // The page's first edition is unavailable (no price) and is skipped; the second has another
+        // ISBN; the third shows two of its three translators and names the modal that holds all
+        // three. The input names only the third.
         var input = Books.Input("صد سال تنهایی", "9786000000103", "ققنوس", "فرزانه طاهری", "وزیری", "گالینگور");
 
         var match = await new BookExtractor().ExtractFirstMatch(

@@ -39,9 +39,14 @@ public class TextRulesTests
 
     [Theory]
     [InlineData("125,000 تومان", 125000)]
+    [InlineData("۱۲۵٬۰۰۰ تومان", 125000)]
     [InlineData("", 0)]
     [InlineData("ناموجود", 0)]
     [InlineData("99999999999999999999999999999999", 0)]
     public void ParsePrice_KeepsDigitsOrGivesZero(string text, int expected)
         => Assert.Equal(expected, TextHelper.ParsePrice(text));
+
+    [Fact]
+    public void NormalizeIsbn_GivesOneKeyForPersianAndLatinDigits()
+        => Assert.Equal(TextHelper.NormalizeIsbn("978-600-00-0060-8"), TextHelper.NormalizeIsbn("۹۷۸-۶۰۰-۰۰-۰۰۶۰-۸"));
 }

@@ -146,19 +146,29 @@ namespace BookPriceUpdate.Helpers
         public static string NormalizeIsbn(string isbn)
         {
             if (!Has(isbn)) return "";
-            // Keeps only digits, so hyphens and spaces disappear; "978-600-1" becomes "9786001".
-            return new string(isbn.Where(char.IsDigit).ToArray());
+            // Keeps only digits, as Latin digits, so hyphens and spaces disappear; "978-600-1" and
+            // "۹۷۸-۶۰۰-۱" both become "9786001".
+            return new string(isbn.Where(char.IsDigit).Select(ToLatinDigit).ToArray());
+        }
+
+        /// <summary>
+        /// A decimal digit of any script (Persian, Arabic-Indic or Latin) as its Latin digit, the
+        /// only digits that decimal and long parsing accept.
+        /// </summary>
+        public static char ToLatinDigit(char digit)
+        {
+            return (char)('0' + (int)char.GetNumericValue(digit));
         }
 
         /// <summary>
         /// Returns 0 for blank text, text with no digits, or a value too large for decimal, so 0
-        /// means "no price". Separators are dropped: "125,000 تومان" gives 125000.
+        /// means "no price". Separators are dropped: "125,000 تومان" and "۱۲۵٬۰۰۰ تومان" give 125000.
         /// </summary>
         public static decimal ParsePrice(string text)
         {
             if (!Has(text)) return 0;
 
-            var digits = Regex.Replace(text, @"[^\d]", "");
+            var digits = new string(Regex.Replace(text, @"[^\d]", "").Select(ToLatinDigit).ToArray());
             if (!decimal.TryParse(digits, out var value))
                 return 0;
 
