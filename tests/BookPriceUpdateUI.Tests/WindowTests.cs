@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Text.Json;
 using System.Windows.Forms;
 using BookPriceUpdate.Settings;
@@ -25,11 +26,21 @@ public class WindowTests
         Ui.Show(() => new HelpForm(), f =>
         {
             var sidebar = f.Find<FlowLayoutPanel>("sidebarFlow");
+            var content = f.Find<FlowLayoutPanel>("contentFlow");
             Assert.Equal(20, sidebar.Controls.Count);
             foreach (Button button in sidebar.Controls)
             {
+                var before = content.Controls[0];
                 button.PerformClick();
-                Assert.True(f.Find<FlowLayoutPanel>("contentFlow").Controls.Count > 1, button.Text);
+                Assert.True(content.Controls.Count > 1, button.Text);
+                Assert.True(before.IsDisposed, button.Text);
+                // Each table cell's text fits its cell at the width it is drawn in.
+                foreach (Label cell in content.Controls.OfType<TableLayoutPanel>().SelectMany(t => t.Controls.Cast<Control>()))
+                {
+                    var text = TextRenderer.MeasureText(cell.Text, cell.Font, new Size(cell.ClientSize.Width - cell.Padding.Horizontal, int.MaxValue),
+                        TextFormatFlags.WordBreak | TextFormatFlags.TextBoxControl | TextFormatFlags.NoPadding);
+                    Assert.True(text.Height <= cell.ClientSize.Height - cell.Padding.Vertical, cell.Text);
+                }
             }
         });
     }

@@ -11,7 +11,9 @@ public static class HelpPdfExporter
 {
     public static async Task ExportAsync(HelpDocument document, string outputPath)
     {
-        var html = HelpHtmlRenderer.Render(document, Resources.HelpLogo);
+        // Each read of the resource makes a new bitmap, so this one is disposed after rendering.
+        using var logo = Resources.HelpLogo;
+        var html = HelpHtmlRenderer.Render(document, logo);
 
         // The Playwright instance and the browser are disposed when the export ends, so every call
         // starts and closes its own browser.

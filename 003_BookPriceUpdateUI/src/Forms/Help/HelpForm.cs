@@ -129,9 +129,15 @@ public partial class HelpForm : Form
         }
 
         // Layout is suspended while the old controls are cleared and the new ones added, so the
-        // flow panel arranges them once instead of once per block.
+        // flow panel arranges them once instead of once per block. The old controls are disposed
+        // with the fonts made for them; a control without a font of its own shows the panel's,
+        // which stays.
         contentFlow.SuspendLayout();
+        var oldControls = contentFlow.Controls.Cast<Control>().ToList();
+        var oldFonts = oldControls.SelectMany(Descendants).Select(c => c.Font).Where(f => f != contentFlow.Font).Distinct().ToList();
         contentFlow.Controls.Clear();
+        oldControls.ForEach(c => c.Dispose());
+        oldFonts.ForEach(f => f.Dispose());
 
         // The scrollbar width is held back in advance, so content does not overflow sideways once
         // a long section shows the vertical scrollbar. The width never drops below 320.
@@ -167,6 +173,9 @@ public partial class HelpForm : Form
 
         contentFlow.ResumeLayout(true);
     }
+
+    private static IEnumerable<Control> Descendants(Control control) =>
+        control.Controls.Cast<Control>().SelectMany(Descendants).Prepend(control);
 
     private static Label BuildSubheading(HelpSubheading sub, int width)
     {
@@ -429,9 +438,12 @@ public partial class HelpForm : Form
         var cellFont = new Font("Segoe UI", 9.5f);
 
         int columnCount = table.Headers.Count;
-        // Headers decide the column count. The column width used for measuring has a minimum of
-        // 60, and Math.Max(..., 1) prevents dividing by zero when there are no headers.
+        // Headers decide the column count. The column width has a minimum of 60, and
+        // Math.Max(..., 1) prevents dividing by zero when there are no headers. Text is measured
+        // at the width it is drawn in: the column less its 1px border, the label's 3px side
+        // margins and its 8px side paddings.
         int columnWidth = Math.Max(width / Math.Max(columnCount, 1), 60);
+        int textWidth = columnWidth - 1 - 6 - 16;
 
         var panel = new TableLayoutPanel
         {
@@ -447,7 +459,7 @@ public partial class HelpForm : Form
         for (int i = 0; i < columnCount; i++)
         {
             // Columns share the width equally by percentage, which matches the equal columnWidth
-            // used when measuring the text.
+            // that the measuring width is taken from.
             panel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f / columnCount));
         }
 
@@ -456,12 +468,12 @@ public partial class HelpForm : Form
         int headerHeight = 0;
         foreach (var header in table.Headers)
         {
-            var size = TextRenderer.MeasureText(header, headerFont, new Size(columnWidth, int.MaxValue), flags);
+            var size = TextRenderer.MeasureText(header, headerFont, new Size(textWidth, int.MaxValue), flags);
             headerHeight = Math.Max(headerHeight, size.Height);
         }
         // Each row gets a fixed height of its tallest measured text plus 16px, which covers the
         // label's 4px top and 4px bottom padding. The panel height is then set to the sum of these
-        // rows.
+        // rows plus the 1px border lines above, between and below them.
         panel.RowStyles.Add(new RowStyle(SizeType.Absolute, headerHeight + 16));
         totalHeight += headerHeight + 16;
 
@@ -490,7 +502,7 @@ public partial class HelpForm : Form
             // ignored.
             for (int col = 0; col < columnCount && col < cells.Count; col++)
             {
-                var size = TextRenderer.MeasureText(cells[col], cellFont, new Size(columnWidth, int.MaxValue), flags);
+                var size = TextRenderer.MeasureText(cells[col], cellFont, new Size(textWidth, int.MaxValue), flags);
                 rowHeight = Math.Max(rowHeight, size.Height);
             }
             panel.RowStyles.Add(new RowStyle(SizeType.Absolute, rowHeight + 16));
@@ -516,7 +528,7 @@ public partial class HelpForm : Form
             }
         }
 
-        panel.Height = totalHeight;
+        panel.Height = totalHeight + panel.RowCount + 1;
         return panel;
     }
 
