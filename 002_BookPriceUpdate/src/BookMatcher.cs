@@ -54,10 +54,10 @@ namespace BookPriceUpdate
         /// </summary>
         private bool CheckField(string inputValue, string candidateValue)
         {
-            var inputEmpty = TextHelper.Has(inputValue);
-            var candidateEmpty = TextHelper.Has(candidateValue);
-            if (inputEmpty != candidateEmpty) return false;
-            if (!inputEmpty && !candidateEmpty) return true;
+            var inputHasValue = TextHelper.Has(inputValue);
+            var candidateHasValue = TextHelper.Has(candidateValue);
+            if (inputHasValue != candidateHasValue) return false;
+            if (!inputHasValue && !candidateHasValue) return true;
             return inputValue == candidateValue;
         }
 
@@ -68,13 +68,12 @@ namespace BookPriceUpdate
         // Input: [A, B], DB: [C]    → no match
         internal bool CheckTranslatorLists(List<string> inputTranslators, List<string> candidateTranslators)
         {
-            // The two flags are true when the list is non-null and non-empty. A null list counts
-            // the same as an empty one.
-            bool inputEmpty = inputTranslators != null && inputTranslators.Count > 0;
-            bool candidateEmpty = candidateTranslators != null && candidateTranslators.Count > 0;
+            // A null list counts the same as an empty one.
+            bool inputHasValue = inputTranslators != null && inputTranslators.Count > 0;
+            bool candidateHasValue = candidateTranslators != null && candidateTranslators.Count > 0;
 
-            if (inputEmpty != candidateEmpty) return false; // one has translator, other doesn't
-            if (!inputEmpty && !candidateEmpty) return true; // both empty = match
+            if (inputHasValue != candidateHasValue) return false; // one has translator, other doesn't
+            if (!inputHasValue && !candidateHasValue) return true; // both empty = match
 
             return inputTranslators.Intersect(candidateTranslators).Any(); // at least one overlap
         }

@@ -119,7 +119,7 @@ namespace BookPriceUpdate
             labelRange.Style.Alignment.Horizontal = XLAlignmentHorizontalValues.Right;
             labelRange.Style.Alignment.Vertical = XLAlignmentVerticalValues.Center;
             labelRange.Style.Border.OutsideBorder = XLBorderStyleValues.Thin;
-            labelRange.Style.Border.OutsideBorderColor = XLColor.FromHtml("#CCCCCC");
+            labelRange.Style.Border.OutsideBorderColor = cBorder;
 
             var valueRange = ws.Range(row, 3, row, 8);
             valueRange.Merge();
@@ -127,11 +127,11 @@ namespace BookPriceUpdate
             valueRange.Style.Fill.BackgroundColor = bg;
             valueRange.Style.Font.FontName = "Arial";
             valueRange.Style.Font.FontSize = 9;
-            valueRange.Style.Font.FontColor = XLColor.FromHtml("#1C1C1C");
+            valueRange.Style.Font.FontColor = cText;
             valueRange.Style.Alignment.Horizontal = XLAlignmentHorizontalValues.Right;
             valueRange.Style.Alignment.Vertical = XLAlignmentVerticalValues.Center;
             valueRange.Style.Border.OutsideBorder = XLBorderStyleValues.Thin;
-            valueRange.Style.Border.OutsideBorderColor = XLColor.FromHtml("#CCCCCC");
+            valueRange.Style.Border.OutsideBorderColor = cBorder;
         }
 
         private void BuildTableHeader()
@@ -144,14 +144,11 @@ namespace BookPriceUpdate
             // 9, matching WriteBook.
             if (_hasQuantityColumn) { headers.Add("تعداد"); widths.Add(10); }
 
-            var hArr = headers.ToArray();
-            var wArr = widths.ToArray();
-
-            for (int i = 0; i < hArr.Length; i++)
+            for (int i = 0; i < headers.Count; i++)
             {
-                ws.Column(i + 1).Width = wArr[i];
+                ws.Column(i + 1).Width = widths[i];
                 var cell = ws.Cell(HEADER_ROW, i + 1);
-                cell.Value = hArr[i];
+                cell.Value = headers[i];
                 cell.Style.Fill.BackgroundColor = cBlue;
                 cell.Style.Font.FontName = "Arial";
                 cell.Style.Font.FontSize = 10;

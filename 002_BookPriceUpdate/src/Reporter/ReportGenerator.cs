@@ -385,12 +385,11 @@ public static class ReportGenerator
 
         if (hasQuantityColumn)
         {
-            int titleBanner3 = headerRow3;
-            ws3.Row(titleBanner3).Height = 24;
+            ws3.Row(headerRow3).Height = 24;
             // The gap column width is set here because neither BuildHeader call touches column 7.
             ws3.Column(7).Width = 3;
             // Title banner for part 1 (cols 1-6)
-            var titleR1 = ws3.Range(titleBanner3, 1, titleBanner3, 6);
+            var titleR1 = ws3.Range(headerRow3, 1, headerRow3, 6);
             titleR1.Merge();
             titleR1.FirstCell().Value = "🏆 برترین ۲۰ کتاب بر اساس اختلاف قیمت (تومان)";
             titleR1.Style.Fill.BackgroundColor = cGold;
@@ -398,14 +397,14 @@ public static class ReportGenerator
             titleR1.Style.Alignment.Horizontal = XLAlignmentHorizontalValues.Center;
             titleR1.Style.Alignment.Vertical = XLAlignmentVerticalValues.Center;
             // Title banner for part 2 (cols 8-15)
-            var titleR2 = ws3.Range(titleBanner3, 8, titleBanner3, 15);
+            var titleR2 = ws3.Range(headerRow3, 8, headerRow3, 15);
             titleR2.Merge();
             titleR2.FirstCell().Value = "🏆 برترین ۲۰ کتاب بر اساس سود کل (اختلاف قیمت × تعداد نسخه)";
             titleR2.Style.Fill.BackgroundColor = cGold;
             ApplyFont(titleR2.FirstCell(), cWhite, 11, bold: true);
             titleR2.Style.Alignment.Horizontal = XLAlignmentHorizontalValues.Center;
             titleR2.Style.Alignment.Vertical = XLAlignmentVerticalValues.Center;
-            tableHeaderRow3 = titleBanner3 + 1;
+            tableHeaderRow3 = headerRow3 + 1;
             // Part 1: table 1 headers (cols 1-6)
             BuildHeader(ws3, h3, w3, cGold, cWhite, headerRow: tableHeaderRow3, startCol: 1);
             // Part 2: table 2 headers (cols 8-15)
@@ -502,8 +501,7 @@ public static class ReportGenerator
         ws4.Row(sumRow4).Height = 20;
         var sumR4 = ws4.Range(sumRow4, 1, sumRow4, 7);
         sumR4.Merge();
-        var sumCellAll = sumR4.FirstCell();
-        sumCellAll.Value = hasQuantityColumn
+        sumR4.FirstCell().Value = hasQuantityColumn
             ? $"جمع: {sortedAll.Count:N0} کتاب آپدیت‌شده ({sortedAll.Sum(b => b.Quantity):N0} نسخه)"
             : $"جمع: {sortedAll.Count:N0} کتاب آپدیت‌شده";
         sumR4.Style.Fill.BackgroundColor = cBlue;
@@ -512,7 +510,7 @@ public static class ReportGenerator
         sumR4.Style.Alignment.Vertical = XLAlignmentVerticalValues.Center;
         ApplyBorderRange(sumR4);
 
-        // Sheet: Not updated books
+        // Sheet 5: Not updated books
         var ws4b = wb.Worksheets.Add("آپدیت‌نشده‌ها");
         ws4b.RightToLeft = true;
         int headerRow4b = WriteReportContextBar(ws4b, 9);
@@ -546,16 +544,15 @@ public static class ReportGenerator
         ws4b.Row(sumRowNotUpdated).Height = 20;
         var sumRNotUpdated = ws4b.Range(sumRowNotUpdated, 1, sumRowNotUpdated, 7);
         sumRNotUpdated.Merge();
-        var sumCellNotUpdated = sumRNotUpdated.FirstCell();
         // This total counts every not-updated book, whatever the reason.
-        sumCellNotUpdated.Value = $"جمع: {notUpdated.Count:N0} کتاب پیدا نشده";
+        sumRNotUpdated.FirstCell().Value = $"جمع: {notUpdated.Count:N0} کتاب پیدا نشده";
         sumRNotUpdated.Style.Fill.BackgroundColor = cPurple;
         ApplyFont(sumRNotUpdated.FirstCell(), cWhite, 10, true);
         sumRNotUpdated.Style.Alignment.Horizontal = XLAlignmentHorizontalValues.Center;
         sumRNotUpdated.Style.Alignment.Vertical = XLAlignmentVerticalValues.Center;
         ApplyBorderRange(sumRNotUpdated);
 
-        // Sheet 5: Field Mismatches
+        // Sheet 6: Field Mismatches
         var ws5 = wb.Worksheets.Add("لیست عدم تطابق");
         ws5.RightToLeft = true;
         var h5 = new[] { "ردیف", "عنوان کتاب", "شابک",
