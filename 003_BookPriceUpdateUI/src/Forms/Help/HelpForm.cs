@@ -362,15 +362,14 @@ public partial class HelpForm : Form
             // at 420px; Zoom mode letterboxes any image that hits the cap. For example, an 800x600
             // image at width 600 becomes 450 high, which is cut to 420.
             double ratio = image.Image.Height / (double)image.Image.Width;
-            int targetWidth = width;
-            int targetHeight = Math.Min((int)(targetWidth * ratio), 420);
+            int targetHeight = Math.Min((int)(width * ratio), 420);
 
             var picture = new PictureBox
             {
                 Image = image.Image,
                 SizeMode = PictureBoxSizeMode.Zoom,
                 Location = new Point(0, y),
-                Size = new Size(targetWidth, targetHeight)
+                Size = new Size(width, targetHeight)
             };
             wrapper.Controls.Add(picture);
             y += targetHeight;

@@ -42,15 +42,15 @@ partial class LicenseForm
     private Label lblCreditsSpinner = null!;
     private Label lblCreditsError = null!;
 
-    private PictureBox pictureBoxIssueDateIcon = null!;
-    private Label lblIssueDateTitle = null!;
-    private Label lblIssueDateColon = null!;
-    private Label lblIssueDate = null!;
+    private PictureBox pictureBoxTimePackageExpiryIcon = null!;
+    private Label lblTimePackageExpiryTitle = null!;
+    private Label lblTimePackageExpiryColon = null!;
+    private Label lblTimePackageExpiry = null!;
 
-    private PictureBox pictureBoxExpireIcon = null!;
-    private Label lblExpireTitle = null!;
-    private Label lblExpireColon = null!;
-    private Label lblExpire = null!;
+    private PictureBox pictureBoxTimeRemainingIcon = null!;
+    private Label lblTimeRemainingTitle = null!;
+    private Label lblTimeRemainingColon = null!;
+    private Label lblTimeRemaining = null!;
 
     private Panel sepRow2 = null!;
     private Panel sepRow3 = null!;
@@ -136,14 +136,14 @@ partial class LicenseForm
         btnRefreshCredits = new Guna.UI2.WinForms.Guna2CircleButton();
         lblCreditsSpinner = new Label();
         lblCreditsError = new Label();
-        pictureBoxIssueDateIcon = new PictureBox();
-        lblIssueDateTitle = new Label();
-        lblIssueDateColon = new Label();
-        lblIssueDate = new Label();
-        pictureBoxExpireIcon = new PictureBox();
-        lblExpireTitle = new Label();
-        lblExpireColon = new Label();
-        lblExpire = new Label();
+        pictureBoxTimePackageExpiryIcon = new PictureBox();
+        lblTimePackageExpiryTitle = new Label();
+        lblTimePackageExpiryColon = new Label();
+        lblTimePackageExpiry = new Label();
+        pictureBoxTimeRemainingIcon = new PictureBox();
+        lblTimeRemainingTitle = new Label();
+        lblTimeRemainingColon = new Label();
+        lblTimeRemaining = new Label();
         sepRow2 = new Panel();
         sepRow3 = new Panel();
         sepRow4 = new Panel();
@@ -168,8 +168,8 @@ partial class LicenseForm
         ((System.ComponentModel.ISupportInitialize)pictureBoxProductIcon).BeginInit();
         ((System.ComponentModel.ISupportInitialize)pictureBoxHardwareIcon).BeginInit();
         ((System.ComponentModel.ISupportInitialize)pictureBoxCreditsIcon).BeginInit();
-        ((System.ComponentModel.ISupportInitialize)pictureBoxIssueDateIcon).BeginInit();
-        ((System.ComponentModel.ISupportInitialize)pictureBoxExpireIcon).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)pictureBoxTimePackageExpiryIcon).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)pictureBoxTimeRemainingIcon).BeginInit();
         SuspendLayout();
         //
         // grpLicenseInfo
@@ -206,14 +206,14 @@ partial class LicenseForm
         grpLicenseInfo.Controls.Add(btnRefreshCredits);
         grpLicenseInfo.Controls.Add(lblCreditsSpinner);
         grpLicenseInfo.Controls.Add(lblCreditsError);
-        grpLicenseInfo.Controls.Add(pictureBoxIssueDateIcon);
-        grpLicenseInfo.Controls.Add(lblIssueDateTitle);
-        grpLicenseInfo.Controls.Add(lblIssueDateColon);
-        grpLicenseInfo.Controls.Add(lblIssueDate);
-        grpLicenseInfo.Controls.Add(pictureBoxExpireIcon);
-        grpLicenseInfo.Controls.Add(lblExpireTitle);
-        grpLicenseInfo.Controls.Add(lblExpireColon);
-        grpLicenseInfo.Controls.Add(lblExpire);
+        grpLicenseInfo.Controls.Add(pictureBoxTimePackageExpiryIcon);
+        grpLicenseInfo.Controls.Add(lblTimePackageExpiryTitle);
+        grpLicenseInfo.Controls.Add(lblTimePackageExpiryColon);
+        grpLicenseInfo.Controls.Add(lblTimePackageExpiry);
+        grpLicenseInfo.Controls.Add(pictureBoxTimeRemainingIcon);
+        grpLicenseInfo.Controls.Add(lblTimeRemainingTitle);
+        grpLicenseInfo.Controls.Add(lblTimeRemainingColon);
+        grpLicenseInfo.Controls.Add(lblTimeRemaining);
         grpLicenseInfo.Controls.Add(sepRow2);
         grpLicenseInfo.Controls.Add(sepRow3);
         grpLicenseInfo.Controls.Add(sepRow4);
@@ -573,91 +573,91 @@ partial class LicenseForm
         lblCreditsError.TabIndex = 28;
         lblCreditsError.Text = "Refresh to get the latest credit from server.";
         //
-        // pictureBoxIssueDateIcon
+        // pictureBoxTimePackageExpiryIcon
         // 
-        pictureBoxIssueDateIcon.Image = BookPriceUpdateUI.Properties.Resources.IconCalendar;
-        pictureBoxIssueDateIcon.Location = new Point(25, 216);
-        pictureBoxIssueDateIcon.Name = "pictureBoxIssueDateIcon";
-        pictureBoxIssueDateIcon.Size = new Size(20, 20);
-        pictureBoxIssueDateIcon.SizeMode = PictureBoxSizeMode.Zoom;
-        pictureBoxIssueDateIcon.TabIndex = 29;
-        pictureBoxIssueDateIcon.TabStop = false;
+        pictureBoxTimePackageExpiryIcon.Image = BookPriceUpdateUI.Properties.Resources.IconCalendar;
+        pictureBoxTimePackageExpiryIcon.Location = new Point(25, 216);
+        pictureBoxTimePackageExpiryIcon.Name = "pictureBoxTimePackageExpiryIcon";
+        pictureBoxTimePackageExpiryIcon.Size = new Size(20, 20);
+        pictureBoxTimePackageExpiryIcon.SizeMode = PictureBoxSizeMode.Zoom;
+        pictureBoxTimePackageExpiryIcon.TabIndex = 29;
+        pictureBoxTimePackageExpiryIcon.TabStop = false;
         //
-        // lblIssueDateTitle
+        // lblTimePackageExpiryTitle
         // 
-        lblIssueDateTitle.AutoSize = true;
-        lblIssueDateTitle.Font = new Font("Segoe UI Semibold", 9F);
-        lblIssueDateTitle.ForeColor = Color.FromArgb(90, 90, 90);
-        lblIssueDateTitle.Location = new Point(53, 217);
-        lblIssueDateTitle.Name = "lblIssueDateTitle";
-        lblIssueDateTitle.Size = new Size(62, 15);
-        lblIssueDateTitle.TabIndex = 30;
-        lblIssueDateTitle.Text = "Time Package Exp.";
+        lblTimePackageExpiryTitle.AutoSize = true;
+        lblTimePackageExpiryTitle.Font = new Font("Segoe UI Semibold", 9F);
+        lblTimePackageExpiryTitle.ForeColor = Color.FromArgb(90, 90, 90);
+        lblTimePackageExpiryTitle.Location = new Point(53, 217);
+        lblTimePackageExpiryTitle.Name = "lblTimePackageExpiryTitle";
+        lblTimePackageExpiryTitle.Size = new Size(62, 15);
+        lblTimePackageExpiryTitle.TabIndex = 30;
+        lblTimePackageExpiryTitle.Text = "Time Package Exp.";
         //
-        // lblIssueDateColon
+        // lblTimePackageExpiryColon
         // 
-        lblIssueDateColon.AutoSize = true;
-        lblIssueDateColon.Font = new Font("Segoe UI Semibold", 9F);
-        lblIssueDateColon.ForeColor = Color.FromArgb(90, 90, 90);
-        lblIssueDateColon.Location = new Point(175, 217);
-        lblIssueDateColon.Name = "lblIssueDateColon";
-        lblIssueDateColon.Size = new Size(10, 15);
-        lblIssueDateColon.TabIndex = 31;
-        lblIssueDateColon.Text = ":";
+        lblTimePackageExpiryColon.AutoSize = true;
+        lblTimePackageExpiryColon.Font = new Font("Segoe UI Semibold", 9F);
+        lblTimePackageExpiryColon.ForeColor = Color.FromArgb(90, 90, 90);
+        lblTimePackageExpiryColon.Location = new Point(175, 217);
+        lblTimePackageExpiryColon.Name = "lblTimePackageExpiryColon";
+        lblTimePackageExpiryColon.Size = new Size(10, 15);
+        lblTimePackageExpiryColon.TabIndex = 31;
+        lblTimePackageExpiryColon.Text = ":";
         //
-        // lblIssueDate
+        // lblTimePackageExpiry
         // 
-        lblIssueDate.AutoSize = true;
-        lblIssueDate.Font = new Font("Segoe UI", 9F);
-        lblIssueDate.ForeColor = Color.FromArgb(20, 20, 20);
-        lblIssueDate.Location = new Point(190, 217);
-        lblIssueDate.Name = "lblIssueDate";
-        lblIssueDate.Size = new Size(12, 15);
-        lblIssueDate.TabIndex = 32;
-        lblIssueDate.Text = "-";
+        lblTimePackageExpiry.AutoSize = true;
+        lblTimePackageExpiry.Font = new Font("Segoe UI", 9F);
+        lblTimePackageExpiry.ForeColor = Color.FromArgb(20, 20, 20);
+        lblTimePackageExpiry.Location = new Point(190, 217);
+        lblTimePackageExpiry.Name = "lblTimePackageExpiry";
+        lblTimePackageExpiry.Size = new Size(12, 15);
+        lblTimePackageExpiry.TabIndex = 32;
+        lblTimePackageExpiry.Text = "-";
         //
-        // pictureBoxExpireIcon
+        // pictureBoxTimeRemainingIcon
         // 
-        pictureBoxExpireIcon.Image = BookPriceUpdateUI.Properties.Resources.IconCalendar;
-        pictureBoxExpireIcon.Location = new Point(25, 244);
-        pictureBoxExpireIcon.Name = "pictureBoxExpireIcon";
-        pictureBoxExpireIcon.Size = new Size(20, 20);
-        pictureBoxExpireIcon.SizeMode = PictureBoxSizeMode.Zoom;
-        pictureBoxExpireIcon.TabIndex = 33;
-        pictureBoxExpireIcon.TabStop = false;
+        pictureBoxTimeRemainingIcon.Image = BookPriceUpdateUI.Properties.Resources.IconCalendar;
+        pictureBoxTimeRemainingIcon.Location = new Point(25, 244);
+        pictureBoxTimeRemainingIcon.Name = "pictureBoxTimeRemainingIcon";
+        pictureBoxTimeRemainingIcon.Size = new Size(20, 20);
+        pictureBoxTimeRemainingIcon.SizeMode = PictureBoxSizeMode.Zoom;
+        pictureBoxTimeRemainingIcon.TabIndex = 33;
+        pictureBoxTimeRemainingIcon.TabStop = false;
         //
-        // lblExpireTitle
+        // lblTimeRemainingTitle
         // 
-        lblExpireTitle.AutoSize = true;
-        lblExpireTitle.Font = new Font("Segoe UI Semibold", 9F);
-        lblExpireTitle.ForeColor = Color.FromArgb(90, 90, 90);
-        lblExpireTitle.Location = new Point(53, 245);
-        lblExpireTitle.Name = "lblExpireTitle";
-        lblExpireTitle.Size = new Size(60, 15);
-        lblExpireTitle.TabIndex = 34;
-        lblExpireTitle.Text = "Time Remaining";
+        lblTimeRemainingTitle.AutoSize = true;
+        lblTimeRemainingTitle.Font = new Font("Segoe UI Semibold", 9F);
+        lblTimeRemainingTitle.ForeColor = Color.FromArgb(90, 90, 90);
+        lblTimeRemainingTitle.Location = new Point(53, 245);
+        lblTimeRemainingTitle.Name = "lblTimeRemainingTitle";
+        lblTimeRemainingTitle.Size = new Size(60, 15);
+        lblTimeRemainingTitle.TabIndex = 34;
+        lblTimeRemainingTitle.Text = "Time Remaining";
         //
-        // lblExpireColon
+        // lblTimeRemainingColon
         // 
-        lblExpireColon.AutoSize = true;
-        lblExpireColon.Font = new Font("Segoe UI Semibold", 9F);
-        lblExpireColon.ForeColor = Color.FromArgb(90, 90, 90);
-        lblExpireColon.Location = new Point(175, 245);
-        lblExpireColon.Name = "lblExpireColon";
-        lblExpireColon.Size = new Size(10, 15);
-        lblExpireColon.TabIndex = 35;
-        lblExpireColon.Text = ":";
+        lblTimeRemainingColon.AutoSize = true;
+        lblTimeRemainingColon.Font = new Font("Segoe UI Semibold", 9F);
+        lblTimeRemainingColon.ForeColor = Color.FromArgb(90, 90, 90);
+        lblTimeRemainingColon.Location = new Point(175, 245);
+        lblTimeRemainingColon.Name = "lblTimeRemainingColon";
+        lblTimeRemainingColon.Size = new Size(10, 15);
+        lblTimeRemainingColon.TabIndex = 35;
+        lblTimeRemainingColon.Text = ":";
         //
-        // lblExpire
+        // lblTimeRemaining
         // 
-        lblExpire.AutoSize = true;
-        lblExpire.Font = new Font("Segoe UI", 9F);
-        lblExpire.ForeColor = Color.FromArgb(20, 20, 20);
-        lblExpire.Location = new Point(190, 245);
-        lblExpire.Name = "lblExpire";
-        lblExpire.Size = new Size(12, 15);
-        lblExpire.TabIndex = 36;
-        lblExpire.Text = "-";
+        lblTimeRemaining.AutoSize = true;
+        lblTimeRemaining.Font = new Font("Segoe UI", 9F);
+        lblTimeRemaining.ForeColor = Color.FromArgb(20, 20, 20);
+        lblTimeRemaining.Location = new Point(190, 245);
+        lblTimeRemaining.Name = "lblTimeRemaining";
+        lblTimeRemaining.Size = new Size(12, 15);
+        lblTimeRemaining.TabIndex = 36;
+        lblTimeRemaining.Text = "-";
         //
         // separators
         // 
@@ -835,7 +835,7 @@ partial class LicenseForm
         Name = "LicenseForm";
         StartPosition = FormStartPosition.CenterParent;
         Text = "Software Activation";
-        Load += ActivationForm_Load;
+        Load += LicenseForm_Load;
         grpLicenseInfo.ResumeLayout(false);
         grpLicenseInfo.PerformLayout();
         ((System.ComponentModel.ISupportInitialize)pictureBoxCardIcon).EndInit();
@@ -845,8 +845,8 @@ partial class LicenseForm
         ((System.ComponentModel.ISupportInitialize)pictureBoxProductIcon).EndInit();
         ((System.ComponentModel.ISupportInitialize)pictureBoxHardwareIcon).EndInit();
         ((System.ComponentModel.ISupportInitialize)pictureBoxCreditsIcon).EndInit();
-        ((System.ComponentModel.ISupportInitialize)pictureBoxIssueDateIcon).EndInit();
-        ((System.ComponentModel.ISupportInitialize)pictureBoxExpireIcon).EndInit();
+        ((System.ComponentModel.ISupportInitialize)pictureBoxTimePackageExpiryIcon).EndInit();
+        ((System.ComponentModel.ISupportInitialize)pictureBoxTimeRemainingIcon).EndInit();
         ResumeLayout(false);
         PerformLayout();
     }

@@ -27,7 +27,7 @@ public partial class LicenseForm : Form
         Close();
     }
 
-    private async void ActivationForm_Load(object sender, EventArgs e)
+    private async void LicenseForm_Load(object sender, EventArgs e)
     {
         AutoScaleMode = AutoScaleMode.None;
         // The fingerprint is filled in before the licence check, so a user with no licence can
@@ -114,10 +114,10 @@ public partial class LicenseForm : Form
             lblStatus.DisabledState.FillColor = lblStatus.FillColor;
             lblCustomer.Text = "-";
             lblProduct.Text = "-";
-            lblExpire.Text = "-";
+            lblTimeRemaining.Text = "-";
             lblHardwareInfo.Text = "-";
             lblLicenseId.Text = "-";
-            lblIssueDate.Text = "-";
+            lblTimePackageExpiry.Text = "-";
             lblCredits.Text = "-";
             lblCreditsError.Text = CreditsHelperText;
             return;
@@ -177,10 +177,10 @@ public partial class LicenseForm : Form
         {
             lblCustomer.Text = "-";
             lblProduct.Text = "-";
-            lblExpire.Text = "-";
+            lblTimeRemaining.Text = "-";
             lblHardwareInfo.Text = "-";
             lblLicenseId.Text = "-";
-            lblIssueDate.Text = "-";
+            lblTimePackageExpiry.Text = "-";
             lblCredits.Text = "-";
             lblCreditsError.Text = CreditsHelperText;
             return;
@@ -189,8 +189,8 @@ public partial class LicenseForm : Form
         lblCustomer.Text = result.License.CustomerName;
         lblProduct.Text = result.License.ProductName;
         lblHardwareInfo.Text = result.License.HardwareId;
-        // Expiry, issue date and credit are not taken from the licence file. They come from the
-        // server refresh that follows.
+        // The time-package expiry, the time remaining and the credit are not taken from the licence
+        // file. They come from the server refresh that follows.
         lblLicenseId.Text = result.License.LicenseId;
     }
 
@@ -210,8 +210,8 @@ public partial class LicenseForm : Form
         {
             lblCredits.Text = "-";
             lblCreditsError.Text = CreditsHelperText;
-            lblIssueDate.Text = "-";
-            lblExpire.Text = "-";
+            lblTimePackageExpiry.Text = "-";
+            lblTimeRemaining.Text = "-";
             return;
         }
 
@@ -235,15 +235,15 @@ public partial class LicenseForm : Form
             else
             {
                 ShowCreditsRefreshError();
-                lblIssueDate.Text = "-";
-                lblExpire.Text = "-";
+                lblTimePackageExpiry.Text = "-";
+                lblTimeRemaining.Text = "-";
             }
         }
         catch (Exception)
         {
             ShowCreditsRefreshError();
-            lblIssueDate.Text = "-";
-            lblExpire.Text = "-";
+            lblTimePackageExpiry.Text = "-";
+            lblTimeRemaining.Text = "-";
         }
         finally
         {
@@ -258,21 +258,20 @@ public partial class LicenseForm : Form
     {
         if (!result.TimeExpiresAtUtc.HasValue)
         {
-            lblIssueDate.Text = "-";
-            lblExpire.Text = "-";
+            lblTimePackageExpiry.Text = "-";
+            lblTimeRemaining.Text = "-";
             return;
         }
 
         var expiresAt = result.TimeExpiresAtUtc.Value;
-        // This label sits in the "Time Package Exp." row, so it shows the expiry date in the
-        // Persian calendar, not an issue date.
-        lblIssueDate.Text = PersianDate.GetPersianDate(expiresAt);
+        // The expiry date is shown in the Persian calendar.
+        lblTimePackageExpiry.Text = PersianDate.GetPersianDate(expiresAt);
 
         // Counts whole UTC calendar days, so the time of day is ignored. Example: expiry 2:00 on
         // day 10 checked at 23:00 on day 8 gives 2 days. A past expiry gives a negative count,
         // which is clamped to 0.
         var remainingDays = Math.Max(0, (expiresAt.Date - DateTime.UtcNow.Date).Days);
-        lblExpire.Text = remainingDays == 1 ? "1 day" : $"{remainingDays} days";
+        lblTimeRemaining.Text = remainingDays == 1 ? "1 day" : $"{remainingDays} days";
     }
 
     private void ShowCreditsHelperText()

@@ -100,13 +100,11 @@ namespace BookPriceUpdateUI.Forms.SearchSettings
             if (string.IsNullOrWhiteSpace(numMinPriceDifference.Text))
                 return 0m;
 
-            decimal value = Math.Clamp(
+            return Math.Clamp(
                 numMinPriceDifference.Value,
                 numMinPriceDifference.Minimum,
                 numMinPriceDifference.Maximum
             );
-
-            return value;
         }
 
         /// <summary>
