@@ -2,7 +2,7 @@
 // cannot be reached from here. One HTTPS server on 127.0.0.1 (port from STORES_PORT, default 8443, with
 // a self-signed certificate made at start) answers the three hostnames by Host header. Its pages are
 // built from the catalogue files beside it, in the markup that the search clients and extractors of
-// 002_BookPriceUpdate read; nothing else is served.
+// BookPriceUpdate read; nothing else is served.
 using System.Net;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
